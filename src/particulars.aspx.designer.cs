@@ -1,0 +1,4 @@
+public partial class particulars
+{
+    protected global::System.Web.UI.WebControls.Repeater XQ;
+}
