@@ -13,7 +13,7 @@ public partial class particulars : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         int id=Convert.ToInt32(Request.QueryString["id"].ToString());
-        string strSql = "select * from webtopic where id = " + id +"";
+        string strSql = "select * from webtopic where id = " + id;
         DataTable dtArticle = db.reDt(strSql);  
         XQ.DataSource =dtArticle;
         XQ.DataBind();

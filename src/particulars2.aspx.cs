@@ -13,7 +13,7 @@ public partial class particulars2 : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         int id=Convert.ToInt32(Request.QueryString["id"].ToString());
-        string strSql = "select * from clear  where id = " + id +"";
+        string strSql = "select * from clear  where id = " + id;
         DataTable dtArticle = db.reDt(strSql);  
         wt.DataSource =dtArticle;
         wt.DataBind();
